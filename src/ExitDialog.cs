@@ -42,7 +42,8 @@ public class ExitDialog : MonoBehaviour {
     }
     void BtnRate()
     {
-        // Rate only hides the dialog here; this method itself does not open any rating page.
+        // Rate hides the dialog like No and asks for the rating page, as Main.rateus does.
+        TsAdsManager.RateUs();
         GameManager.Instance.b_ExitDialogEnable = false;
 
         iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(10f, 0f, 0f), "easeType", iTween.EaseType.easeOutQuad,
