@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
-    const string MainCamera = "Main Camera: Camera @0,0,-10 #MainCamera;";
+    public const string MainCamera = "Main Camera: Camera @0,0,-10 #MainCamera;";
 
     public static void Register()
     {

@@ -7,9 +7,8 @@ public class tk2dButton : MonoBehaviour
     public GameObject targetObject;
     public string messageName = "";
 
-    // The stand-in engine sends this only to enabled scripts, so a disabled button ignores clicks.
     void OnMouseUpAsButton()
     {
-        if (targetObject != null && messageName != "") targetObject.SendMessage(messageName);
+        if (enabled && targetObject != null && messageName != "") targetObject.SendMessage(messageName);
     }
 }

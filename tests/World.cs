@@ -14,6 +14,21 @@ public abstract class World
     }
 
     protected static GameObject Find(string name) { return GameObject.Find(name); }
+    protected static void Tap(string name) { Host.Tap(Find(name)); }
+
+    /// <summary>Drags the tool so that it, or its part named hitter, lands on the target, and releases.</summary>
+    protected static void Drag(string tool, string target, string hitter = null)
+    {
+        var grabbed = Find(tool).transform.position;
+        Host.Drag(Find(tool), Find(target).transform.position - Find(hitter ?? tool).transform.position + grabbed);
+    }
+
+    /// <summary>Builds a room's scene (with the main camera) and runs its first frame.</summary>
+    protected static void Room(string script, string description)
+    {
+        Stage.Build(Scenes.MainCamera + description, script);
+        Host.Frame();
+    }
     protected static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 
     /// <summary>No script threw, so no step of the flow stalled on a missing object.</summary>

@@ -15,7 +15,9 @@ namespace UnityEngine.UI
 
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
 
-        // The stand-in engine sends this only to enabled scripts, so a disabled button ignores clicks.
-        void OnMouseUpAsButton() { onClick.Invoke(); }
+        void OnMouseUpAsButton()
+        {
+            if (enabled) onClick.Invoke();
+        }
     }
 }

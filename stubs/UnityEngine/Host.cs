@@ -166,8 +166,9 @@ namespace UnityEngine
                 if (!mb.destroyed) Invoke(mb, "OnTriggerEnter", other);
         }
 
-        /// <summary>OnMouseDown on the press over a collider, OnMouseDrag while held, OnMouseUp on release,
-        /// and OnMouseUpAsButton (a click) when released over the same object.</summary>
+        /// <summary>OnMouseDown on the press over a collider, OnMouseDrag while held, and on release
+        /// OnMouseUpAsButton (a click) when still over the same object, then OnMouseUp. Like the engine,
+        /// these reach every script on the object, enabled or not.</summary>
         static void MouseEvents()
         {
             if (buttonDown)
@@ -177,8 +178,8 @@ namespace UnityEngine
             }
             else if (buttonHeld) Mouse("OnMouseDrag");
             if (!buttonUp) return;
-            Mouse("OnMouseUp");
             if (mouseTarget != null && Pick() == mouseTarget) Mouse("OnMouseUpAsButton");
+            Mouse("OnMouseUp");
             mouseTarget = null;
         }
 
@@ -186,7 +187,7 @@ namespace UnityEngine
         {
             if (mouseTarget == null || mouseTarget.destroyed) return;
             foreach (var mb in mouseTarget.components.OfType<MonoBehaviour>().ToList())
-                if (Alive(mb)) Invoke(mb, message, null);
+                if (!mb.destroyed) Invoke(mb, message, null);
         }
 
         /// <summary>The object whose enabled collider is under the pointer, the nearest to the camera; of
