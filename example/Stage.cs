@@ -7,8 +7,9 @@ using UnityEngine;
 /// <summary>
 /// The host's part of a scene: engine scenes are not written, so the host builds the objects a
 /// scene holds from a short description, one object per line or ';':
-///   name: @x,y[,z] *sx,sy ^parent #tag off SR !BC tk=message[>target] field=object TypeName ...
-/// @ is the local position, * the scale, ^ the parent, # the tag, off an inactive object. A type
+///   name: @x,y[,z] *sx,sy ^parent #tag ~alpha off SR !BC tk=message[>target] field=object TypeName ...
+/// @ is the local position, * the scale, ^ the parent, # the tag, ~ the sprite's alpha (after SR),
+/// off an inactive object. A type
 /// token adds that component (SR, BC, AS, PS, An, Dr, CS and tk are short names; ! makes it disabled,
 /// and a sprite renderer gets a blank placeholder sprite). tk adds a tk2dButton sending the message to
 /// the target (the build's default target when none is named). field=object sets a public field on the
@@ -38,6 +39,7 @@ public static class Stage
                 else if (token[0] == '*') go.transform.localScale = Vector(rest + ",1");
                 else if (token[0] == '^') go.transform.parent = made[rest].transform;
                 else if (token[0] == '#') go.tag = rest;
+                else if (token[0] == '~') go.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, Number(rest));
                 else if (token == "off") go.SetActive(false);
                 else if (token.Contains('=') && !token.TrimStart('!').StartsWith("tk="))
                     fields.Add((go, token.Substring(0, token.IndexOf('=')), token.Substring(token.IndexOf('=') + 1)));
@@ -73,9 +75,11 @@ public static class Stage
         if (disabled) type.GetProperty("enabled").SetValue(c, false);
     }
 
+    static float Number(string text) { return float.Parse(text, System.Globalization.CultureInfo.InvariantCulture); }
+
     static Vector3 Vector(string text)
     {
-        var n = text.Split(',').Select(s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        var n = text.Split(',').Select(Number).ToArray();
         return new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0f);
     }
 }

@@ -24,10 +24,11 @@ public abstract class World
     }
 
     /// <summary>Builds a room's scene (with the main camera) and runs its first frame.</summary>
-    protected static void Room(string script, string description)
+    protected static System.Collections.Generic.Dictionary<string, GameObject> Room(string script, string description)
     {
-        Stage.Build(Scenes.MainCamera + description, script);
+        var made = Stage.Build(Scenes.MainCamera + description, script);
         Host.Frame();
+        return made;
     }
     protected static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 
