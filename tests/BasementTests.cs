@@ -72,8 +72,7 @@ public class BasementTests : World
         Assert.True(Get<BoxCollider>("GameObject2").enabled && Get<BoxCollider>("needlecollide").enabled);
         Drag("needlecollide", "GameObject2");
         Find("GameObject2").SendMessage("onstitch2");
-        Assert.Null(Find("bg1"));
-        Assert.True(Get<tk2dButton>("cupbordbtn").enabled && Get<BoxCollider>("cupbordbtn").enabled);
+        PanelDone("bg1", "cupbordbtn");
 
         // Cupboard: wipe the dirt, lift the door out, glue twice, fit the new glass.
         Tap("cupbordbtn");
@@ -96,8 +95,7 @@ public class BasementTests : World
         Assert.True(Get<BoxCollider>("newcollider").enabled);
         Drag("newglass", "newcollider");
         Host.RunSeconds(1.1f);
-        Assert.Null(Find("bg2"));
-        Assert.True(Get<tk2dButton>("stairbtn").enabled && Get<BoxCollider>("stairbtn").enabled);
+        PanelDone("bg2", "stairbtn");
 
         // Stairs: hammer the old stairs, fit four stair pieces and four nails, hammer the nails in.
         Tap("stairbtn");
@@ -121,9 +119,6 @@ public class BasementTests : World
         Assert.False(Get<SpriteRenderer>("repair11").enabled);
         Assert.Equal(3.81f, Find("next").transform.position.x);
 
-        Tap("next");
-        Assert.Equal(1, PlayerPrefs.GetInt("Level4Lock"));
-        Assert.Equal(1, Host.LoadedLevel);
-        NoExceptions();
+        Finishes("next", "Level4Lock", 1);
     }
 }

@@ -85,8 +85,7 @@ public class BathroomTests : World
         Assert.Equal(-3.94f, Find("cleaner").transform.position.x);
         for (int i = 1; i <= 4; i++) Drag("cleaner", "germ" + i, "lid1");
         Host.RunSeconds(2.1f);
-        Assert.Null(Find("bg1"));
-        Assert.True(Get<tk2dButton>("tubbtn").enabled && Get<BoxCollider>("tubbtn").enabled);
+        PanelDone("bg1", "tubbtn");
 
         // Tub: the drill on the crack, its clip's events, then both cement pieces.
         Tap("tubbtn");
@@ -105,8 +104,7 @@ public class BathroomTests : World
         Host.RunSeconds(2.1f);
         Drag("repaircement1", "broken");
         Host.RunSeconds(1.1f);
-        Assert.Null(Find("bg2"));
-        Assert.True(Get<tk2dButton>("roofbtn").enabled && Get<BoxCollider>("roofbtn").enabled);
+        PanelDone("bg2", "roofbtn");
 
         // Roof: the pliers on the unit, the three wires, then the bulb.
         Tap("roofbtn");
@@ -125,9 +123,6 @@ public class BathroomTests : World
         Assert.Null(Find("bg3"));
         Assert.Equal(3.81f, Find("next").transform.position.x);
 
-        Tap("next");
-        Assert.Equal(1, PlayerPrefs.GetInt("Level2Lock"));
-        Assert.Equal(1, Host.LoadedLevel);
-        NoExceptions();
+        Finishes("next", "Level2Lock", 1);
     }
 }

@@ -74,9 +74,8 @@ public class BedroomTests : World
         Assert.True(Get<BoxCollider>("collider1").enabled);
         Drag("newmirror1", "collider1");
         Host.RunSeconds(1.6f);
-        Assert.Null(Find("bg1"));
         Assert.Same(Get<SpriteRenderer>("newcb").sprite, Get<SpriteRenderer>("brokencupboardbtn").sprite);
-        Assert.True(Get<tk2dButton>("brokenbedbtn").enabled && Get<BoxCollider>("brokenbedbtn").enabled);
+        PanelDone("bg1", "brokenbedbtn");
 
         // Bed: hammer both broken halves, lay the new bed, place both nails and screw them in.
         Tap("brokenbedbtn");
@@ -105,9 +104,8 @@ public class BedroomTests : World
         Drag("screwdriver", "nail1alpha", "screwcollider");
         Host.RunSeconds(5.1f);
         Assert.Equal(2, GameManager.Instance.nailctr);
-        Assert.Null(Find("bg2"));
         Assert.Same(scene["newbedd"].GetComponent<SpriteRenderer>().sprite, Get<SpriteRenderer>("brokenbedbtn").sprite);
-        Assert.True(Get<tk2dButton>("fanbtn").enabled && Get<BoxCollider>("fanbtn").enabled);
+        PanelDone("bg2", "fanbtn");
 
         // Fan: the pliers open it, then the three wires.
         Tap("fanbtn");
@@ -124,9 +122,6 @@ public class BedroomTests : World
         Assert.False(Get<SpriteRenderer>("bluewire").enabled || Get<SpriteRenderer>("redwire").enabled || Get<SpriteRenderer>("greenwire").enabled);
         Assert.Equal(3.81f, Find("next").transform.position.x);
 
-        Tap("next");
-        Assert.Equal(1, PlayerPrefs.GetInt("Level3Lock"));
-        Assert.Equal(1, Host.LoadedLevel);
-        NoExceptions();
+        Finishes("next", "Level3Lock", 1);
     }
 }

@@ -105,8 +105,7 @@ public class KitchenTests : World
         Assert.True(Get<SpriteRenderer>("newrod").enabled);
         Assert.NotNull(Find("bg1"));
         Host.RunSeconds(1.5f);
-        Assert.Null(Find("bg1"));
-        Assert.True(Get<tk2dButton>("tablebtn").enabled && Get<BoxCollider>("tablebtn").enabled);
+        PanelDone("bg1", "tablebtn");
 
         // Table: saw off both broken legs, fit two new legs, two nails, hammer both in.
         Tap("tablebtn");
@@ -135,9 +134,6 @@ public class KitchenTests : World
         Assert.Null(Find("tablebg"));
         Assert.Equal(3.81f, Find("next").transform.position.x);
 
-        Tap("next");
-        Assert.Equal(1, PlayerPrefs.GetInt("Level5Lock"));
-        Assert.Equal(1, Host.LoadedLevel);
-        NoExceptions();
+        Finishes("next", "Level5Lock", 1);
     }
 }

@@ -34,4 +34,20 @@ public abstract class World
 
     /// <summary>No script threw, so no step of the flow stalled on a missing object.</summary>
     protected static void NoExceptions() { Assert.Empty(Host.Exceptions); }
+
+    /// <summary>A task's panel has closed and the button of the next task takes taps.</summary>
+    protected static void PanelDone(string panel, string nextButton)
+    {
+        Assert.Null(Find(panel));
+        Assert.True(Get<tk2dButton>(nextButton).enabled && Get<BoxCollider>(nextButton).enabled);
+    }
+
+    /// <summary>The room's last button marks it done and loads the level, with no script failing on the way.</summary>
+    protected static void Finishes(string button, string doneKey, int level)
+    {
+        Tap(button);
+        Assert.Equal(1, PlayerPrefs.GetInt(doneKey));
+        Assert.Equal(level, Host.LoadedLevel);
+        NoExceptions();
+    }
 }
