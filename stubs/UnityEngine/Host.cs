@@ -265,7 +265,7 @@ namespace UnityEngine
         /// coroutine. An exception is logged and the frame goes on. False when there is no such method.</summary>
         internal static bool Invoke(MonoBehaviour mb, string name, object value)
         {
-            var method = FindMethod(mb.GetType(), name, value == null ? 0 : 1) ?? FindMethod(mb.GetType(), name, 0);
+            var method = (value == null ? null : FindMethod(mb.GetType(), name, 1)) ?? FindMethod(mb.GetType(), name, 0);
             if (method == null) return false;
             try
             {

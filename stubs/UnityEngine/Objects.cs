@@ -27,8 +27,6 @@ namespace UnityEngine
             var go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.transform.root.gameObject.keptOnLoad = true;
         }
-
-        public override string ToString() { return name; }
     }
 
     public sealed class GameObject : Object
@@ -47,7 +45,6 @@ namespace UnityEngine
             Host.objects.Add(this);
         }
 
-        public bool activeSelf { get { return active; } }
         public bool activeInHierarchy { get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
         public void SetActive(bool value) { active = value; }
 
@@ -97,7 +94,6 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
     }
 
     public class Behaviour : Component
