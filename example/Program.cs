@@ -14,7 +14,6 @@ Console.WriteLine("music playing: " + music.isPlaying);
 Console.WriteLine("title y after 2 s: " + GameObject.Find("title").transform.position.y);
 
 Host.Tap(GameObject.Find("rate_us"));
-Host.Tap(GameObject.Find("more"));
 
 void Buttons(string when)
 {
