@@ -30,7 +30,8 @@ public static class Stage
         foreach (var line in description.Split('\n', ';').Select(l => l.Trim()).Where(l => l.Length > 0))
         {
             int colon = line.IndexOf(':');
-            var go = made[line.Substring(0, colon).Trim()] = new GameObject(line.Substring(0, colon).Trim());
+            var name = line.Substring(0, colon).Trim();
+            var go = made[name] = new GameObject(name);
             foreach (Match m in Regex.Matches(line.Substring(colon + 1), @"[^\s']*'[^']*'|\S+"))
             {
                 var token = m.Value.Replace("'", "");

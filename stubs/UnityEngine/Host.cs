@@ -142,12 +142,13 @@ namespace UnityEngine
         static void Contacts()
         {
             var boxes = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).Where(b => b.enabled).ToList();
+            var world = boxes.Select(b => b.WorldBox).ToList();
             var now = new HashSet<(BoxCollider, BoxCollider)>();
             var entered = new List<(BoxCollider, BoxCollider)>();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
                 {
-                    Bounds a = boxes[i].WorldBox, b = boxes[j].WorldBox;
+                    Bounds a = world[i], b = world[j];
                     if (Math.Abs(a.center.x - b.center.x) >= a.extents.x + b.extents.x || Math.Abs(a.center.y - b.center.y) >= a.extents.y + b.extents.y) continue;
                     now.Add((boxes[i], boxes[j]));
                     if (!touching.Contains((boxes[i], boxes[j]))) entered.Add((boxes[i], boxes[j]));
