@@ -440,6 +440,8 @@ public class ColliderScript : MonoBehaviour
             yield return new WaitForSeconds(1f);
             if (GameManager.Instance.nailctr == 2)
             {
+                this.gameObject.GetComponent<BoxCollider>().enabled = false;
+                Destroy(GameObject.Find("screwdriver").GetComponent<Drag>());
                 iTween.MoveTo(GameObject.Find("screwdriver"), iTween.Hash("x", -0.38f, "y", -6.33f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
                 GameObject.Find("brokenbedbtn").GetComponent<SpriteRenderer>().sprite = GameObject.Find("newbedd").GetComponent<SpriteRenderer>().sprite;
                 yield return new WaitForSeconds(1);
@@ -1131,7 +1133,7 @@ public class ColliderScript : MonoBehaviour
         if (other.gameObject.name == "fancollide1" && this.gameObject.name == "fanfront1")
         {
 
-            iTween.ScaleTo(GameObject.Find("fanfront1"), iTween.Hash("x", 1f, "y", 1f, "time", 1f, "looptype", iTween.LoopType.pingPong));
+            iTween.ScaleTo(GameObject.Find("fanfront1"), iTween.Hash("x", 1f, "y", 1f, "time", 1f));
             Destroy(this.gameObject.GetComponent<Drag>());
             this.gameObject.GetComponent<BoxCollider>().enabled = false;
             other.gameObject.GetComponent<BoxCollider>().enabled = false;

@@ -26,9 +26,14 @@ public class Drag : MonoBehaviour
 	
 		/// <summary>
 		/// World position at the moment of press; OnMouseUp writes it back, so every released item
-		/// snaps to where it was picked up.
+		/// but a piece that slides away on press snaps to where it was picked up.
 		/// </summary>
 		Vector3 position;
+		/// <summary>
+		/// Set by the pieces that slide away on press; the pointer then neither drags them nor puts
+		/// them back, so the slide ends where it goes.
+		/// </summary>
+		bool slides;
 		/// <summary>
 		/// Returning IEnumerator makes Unity run this press handler as a coroutine, which lets the
 		/// "broken" branches wait a second before their follow-up moves. Branches are separate ifs,
@@ -132,14 +137,13 @@ public class Drag : MonoBehaviour
 				GameObject.Find ("hand2").GetComponent<SpriteRenderer> ().enabled = true;
 				GameObject.Find ("hand3").GetComponent<SpriteRenderer> ().enabled = false;
 			}
-			// "broken" and "broken1" share pianoctr. Every press adds one, including repeated
-			// presses of the same object, and the follow-up runs only on the press that makes it
-			// exactly 2; later presses pass 2 and never repeat it.
+			// "broken" and "broken1" share pianoctr. Each turns off its own collider, so each adds
+			// one, and the follow-up runs on the press that makes it 2, once both are pressed.
 			if (gameObject.transform.name == "broken") {
 				GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
-				// This tween and the drag both write the transform, and OnMouseUp restores the
-				// saved press position.
 				iTween.MoveTo (gameObject, iTween.Hash ("x", 6.21f, "y", 0.2f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+				slides = true;
+				gameObject.GetComponent <BoxCollider> ().enabled = false;
 				GameManager.Instance.pianoctr += 1;
 				if (GameManager.Instance.pianoctr == 2) {
 						// Suspends only this coroutine; the rest of the scene keeps running during
@@ -156,6 +160,8 @@ public class Drag : MonoBehaviour
 			if (gameObject.transform.name == "broken1") {
 				GameObject.Find ("hand").GetComponent<SpriteRenderer> ().enabled = false;
 				iTween.MoveTo (gameObject, iTween.Hash ("x", 6.21f, "y", 0.2f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+				slides = true;
+				gameObject.GetComponent <BoxCollider> ().enabled = false;
 				GameManager.Instance.pianoctr += 1;
 				if (GameManager.Instance.pianoctr == 2) {
 						yield return new WaitForSeconds (1);
@@ -172,6 +178,7 @@ public class Drag : MonoBehaviour
 				gameObject.GetComponent <BoxCollider> ().enabled = false;
 				GameObject.Find ("hand2").GetComponent<SpriteRenderer> ().enabled = false;
 				iTween.MoveTo (gameObject, iTween.Hash ("x", 9.92f, "y", -0.84f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
+				slides = true;
 				GameObject.Find ("damage").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("damage1").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("cellcollide").GetComponent<BoxCollider> ().enabled = true;
@@ -257,6 +264,7 @@ public class Drag : MonoBehaviour
 			if (gameObject.transform.name == "lid") {
 				
 				iTween.MoveTo (gameObject, iTween.Hash ("x", 4.99f, "time", 1f, "easetype", iTween.EaseType.linear));
+				slides = true;
 				gameObject.GetComponent <BoxCollider> ().enabled = false;
 				// Enables "garbage1" to "garbage8" inclusive. GameObject.Find only finds active
 				// objects, so each of the eight must be active in the scene or this line throws.
@@ -452,7 +460,7 @@ public class Drag : MonoBehaviour
 				Vector3 curScreenPoint = new Vector3(Input.mousePosition.x,Input.mousePosition.y, screenPoint.z);
 				Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint)+offset; // maincam mouse pos with distance math it with gameobj
 			// z is forced to 0, whatever the object's depth was, while dragging.
-			transform.position = new Vector3(curPosition.x, curPosition.y, 0);
+			if (!slides) transform.position = new Vector3(curPosition.x, curPosition.y, 0);
 			if (ActionMoveEvent != null) ActionMoveEvent ();
 			}
 
@@ -462,7 +470,7 @@ public class Drag : MonoBehaviour
 		/// </summary>
 		void OnMouseUp ()
 		{
-				transform.position = position;
+				if (!slides) transform.position = position;
 
 			// Cursor visibility is restored on every release, for every object.
 			Cursor.visible = true;

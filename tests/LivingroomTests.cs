@@ -49,9 +49,17 @@ public class LivingroomTests : World
     {
         Room("Livingroom", Scene);
 
-        // Piano: press both broken keys, then put the 1st and 2nd keys in place.
+        // Piano: press both broken keys, then put the 1st and 2nd keys in place. A key held past its
+        // one-second slide still ends where it slid, and a second press of it counts for nothing.
         Tap("pianobtn");
+        Host.PointAt(Find("broken").transform.position);
+        Host.SetButton(true);
+        Host.RunSeconds(1.5f);
+        Host.SetButton(false);
+        Host.Frame();
+        Assert.Equal(6.21f, Find("broken").transform.localPosition.x);
         Tap("broken");
+        Assert.Equal(1, GameManager.Instance.pianoctr);
         Tap("broken1");
         Assert.Equal(2, GameManager.Instance.pianoctr);
         Host.RunSeconds(2.1f);
