@@ -120,6 +120,11 @@ namespace UnityEngine
             return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
+        static List<BoxCollider> Boxes()
+        {
+            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).Where(b => b.enabled).ToList();
+        }
+
         static bool Alive(MonoBehaviour mb) { return !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy; }
 
         static void RunStarts()
@@ -141,7 +146,7 @@ namespace UnityEngine
         /// <summary>OnTriggerEnter to both objects when two enabled boxes of active objects start to overlap (2D).</summary>
         static void Contacts()
         {
-            var boxes = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).Where(b => b.enabled).ToList();
+            var boxes = Boxes();
             var world = boxes.Select(b => b.WorldBox).ToList();
             var now = new HashSet<(BoxCollider, BoxCollider)>();
             var entered = new List<(BoxCollider, BoxCollider)>();
@@ -198,9 +203,9 @@ namespace UnityEngine
             var camera = Camera.main;
             if (camera == null) return null;
             var p = camera.ScreenToWorldPoint(pointer);
-            return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>())
-                .Where(b => b.enabled && Math.Abs(p.x - b.WorldBox.center.x) <= b.WorldBox.extents.x && Math.Abs(p.y - b.WorldBox.center.y) <= b.WorldBox.extents.y)
-                .OrderByDescending(b => b.WorldBox.center.z - b.WorldBox.extents.z).Select(b => b.gameObject).LastOrDefault();
+            return Boxes().Select(b => (b.gameObject, box: b.WorldBox))
+                .Where(h => Math.Abs(p.x - h.box.center.x) <= h.box.extents.x && Math.Abs(p.y - h.box.center.y) <= h.box.extents.y)
+                .OrderByDescending(h => h.box.center.z - h.box.extents.z).Select(h => h.gameObject).LastOrDefault();
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
