@@ -54,7 +54,7 @@ public class Drag : MonoBehaviour
 
 			// Tag-based rule for every garbage item: lifted to sorting order 21 while held;
 			// OnMouseUp drops it to 13 and hides "handb1" again.
-			if (transform.gameObject.transform.tag == "garbage") {
+			if (gameObject.transform.tag == "garbage") {
 				gameObject.GetComponent <SpriteRenderer> ().sortingOrder = 21;
 				GameObject.Find ("handb1").GetComponent<SpriteRenderer> ().enabled = true;
 
@@ -489,7 +489,7 @@ public class Drag : MonoBehaviour
 				GameObject.Find ("rubsound").GetComponent<AudioSource> ().Stop ();	
 			}
 
-			if (gameObject.transform.transform.tag == "garbage") {
+			if (gameObject.transform.tag == "garbage") {
 			gameObject.GetComponent <SpriteRenderer> ().sortingOrder = 13;
 			GameObject.Find ("handb1").GetComponent<SpriteRenderer> ().enabled = false;
 		}
