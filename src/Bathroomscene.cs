@@ -124,10 +124,10 @@ public class Bathroomscene : MonoBehaviour
 	{
 		// The mouse point is flattened to z = 0 so Bounds.Contains tests it against the sprite
 		// plane.
-		var ray = Camera.main.ScreenToWorldPoint(Input.mousePosition); ray.z = 0;
+		var point = Camera.main.ScreenToWorldPoint(Input.mousePosition); point.z = 0;
 		// The lid opens only for a right swipe that starts over it and only while turn3 is true;
 		// clearing turn3 below makes this happen once.
-		if(GameObject.Find("lid").GetComponent<SpriteRenderer>().bounds.Contains(ray) && Swipe.Instance.IsSwiping(SwipeDirection.Right) && GameManager.Instance.turn3==true)
+		if(GameObject.Find("lid").GetComponent<SpriteRenderer>().bounds.Contains(point) && Swipe.Instance.IsSwiping(SwipeDirection.Right) && GameManager.Instance.turn3==true)
 		{
 			Debug.Log ("Right1");
 			iTween.RotateTo(GameObject.Find("topview"),iTween.Hash("z",20f,"time",1f,"easetype",iTween.EaseType.linear));
